@@ -52,4 +52,30 @@ namespace Navigator.Brivetia.Library.Calculator
     {
     }
   }
+
+  public class AngularPoint : AbstractPoint
+  {
+    public decimal Longitude
+    {
+      get { return __x ; } 
+      set { __x = value ; }
+    }
+    public decimal Latitude
+    {
+      get { return __y ; } 
+      set { __y = value ; }
+    }
+
+    public AngularPoint() : base() 
+    {
+    }
+
+    public AngularPoint( decimal longitude, decimal latitude ) : base(longitude,latitude)
+    {
+    }
+
+    public AngularPoint( double longitude, double latitude ) : base(new decimal(longitude), new decimal(latitude))
+    {
+    }
+  }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Navigator.Brivetia.Library;
-using Navigator.Brivetia.DBMapping;
 using Navigator.Brivetia.Library.Calculator;
 
 namespace Navigator.Brivetia.Services.WSEllaZoReports

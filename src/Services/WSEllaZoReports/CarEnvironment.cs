@@ -110,4 +110,34 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
       return GaragesContains(thePosition) ;
     }
   }
+
+/***************************************************************************
+ * 
+ * окружения объектов по списку гаражных номеров
+ * (номер без автомобиля пропускается)
+ * 
+ ****************************************************************************/
+
+  public class CarEnvironments
+  {
+    public List<CarEnvironment> theCars ;
+
+    public CarEnvironments(GlobeDataContext GlobeDB,
+                           UniversalDataContext UniversalDB,
+                           String[] GarageNumbers,
+                           String UserName
+                          )
+    {
+      theCars = new List<CarEnvironment>() ;
+
+      foreach ( String theGarageNumber in GarageNumbers )
+      {
+        Int32? theElementID = GlobeDB.Car_GetElementIDByGarageNumber(theGarageNumber) ;
+        if ( theElementID.HasValue )
+        {
+          theCars.Add(new CarEnvironment(GlobeDB, UniversalDB, theElementID.Value, UserName)) ;
+        }
+      }
+    }
+  }
 }

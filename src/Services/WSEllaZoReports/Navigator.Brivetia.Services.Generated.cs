@@ -6,7 +6,6 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
 	using System;
 	using System.ComponentModel;
 	using System.Collections.Generic;
-	using MoveHistory;
 	
 	
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.BorderPoints")]

@@ -97,27 +97,8 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
                         foreach (ASKA_SelectPeriodResult thePosition in UniversalDB.ASKA_SelectPeriod(SourceID, theQuery.Period.BeginPeriod, theQuery.Period.EndPeriod).OrderBy(r => r.Position_EventTime))
                         {
 
-                            if (thePosition.Position_Latitude == (decimal)0 || thePosition.Position_Longitude == (decimal)0) continue;
-                            bool GoodGPS = ((ASKA_GPS_Status)(thePosition.Position_GPSStatus & 131)) == ASKA_GPS_Status.On;
-                            if (!GoodGPS) continue;
-
-                            AngularPoint theWGS84 = new AngularPoint();
-                            theWGS84.Latitude = thePosition.Position_Latitude;
-                            theWGS84.Longitude = thePosition.Position_Longitude;
-
-                            CarPositionType cp = new CarPositionType();
-
-                            cp.PositionDateTime = thePosition.Position_EventTime;
-                            cp.WGS84 = new AngularPoint();
-                            cp.WGS84.Latitude = thePosition.Position_Latitude;
-                            cp.WGS84.Longitude = thePosition.Position_Longitude;
-
-                            cp.Speed = (decimal)thePosition.Position_Speed * (decimal)1.853;
-                            cp.Direction = (decimal)thePosition.Position_Direction;
-
-                            cp.CountedPoint = false;
-                            cp.StopPoint = false;
-                            cp.PointInAreas = null;
+                            CarPositionType cp = ReadCarPosition<CarPositionType>(thePosition);
+                            if (cp == null) continue;
 
                             listCarPosition.Add(cp);
 
@@ -649,7 +630,32 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
             return result;
         }
 
-        private List<CarPositionType> StopPoints(List<CarPositionType> listCarPosition, int MinimumStopDuration, int MinimumMovingSpeed)
+        // позиция из БД телеметрии для расчётов; null - координаты нулевые или GPS не в порядке
+        internal static T ReadCarPosition<T>(ASKA_SelectPeriodResult thePosition) where T : CarPositionType, new()
+        {
+            if (thePosition.Position_Latitude == (decimal)0 || thePosition.Position_Longitude == (decimal)0) return null;
+            bool GoodGPS = ((ASKA_GPS_Status)(thePosition.Position_GPSStatus & 131)) == ASKA_GPS_Status.On;
+            if (!GoodGPS) return null;
+
+            AngularPoint theWGS84 = new AngularPoint();
+            theWGS84.Latitude = thePosition.Position_Latitude;
+            theWGS84.Longitude = thePosition.Position_Longitude;
+
+            T cp = new T();
+
+            cp.PositionDateTime = thePosition.Position_EventTime;
+            cp.WGS84 = theWGS84;
+
+            cp.Speed = (decimal)thePosition.Position_Speed * (decimal)1.853;
+            cp.Direction = (decimal)thePosition.Position_Direction;
+
+            cp.CountedPoint = false;
+            cp.StopPoint = false;
+            cp.PointInAreas = null;
+            return cp;
+        }
+
+        internal static List<CarPositionType> StopPoints(List<CarPositionType> listCarPosition, int MinimumStopDuration, int MinimumMovingSpeed)
         {
             int startpointST;
 
