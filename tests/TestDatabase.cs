@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Linq;
 using Navigator.Brivetia;
 using Navigator.Brivetia.Library.Calculator;
 using Npgsql;
@@ -59,11 +60,17 @@ namespace Tests
             if (theReader != null) Allow(theReader, theElementID);
         }
 
-        /// <summary>A position of the source, minutes after theStart, speed in km/h (stored in knots).</summary>
-        public static void AddPosition(int theSource, double theMinutes, decimal theLatitude, decimal theLongitude, decimal theSpeed, int theEngine = 1, int theGPSStatus = 3)
+        /// <summary>A position of the source, minutes after theStart, speed in knots.</summary>
+        public static void AddPosition(int theSource, double theMinutes, decimal theLatitude, decimal theLongitude, decimal theKnots, int theEngine = 1, int theGPSStatus = 3)
         {
             Execute(Universal, "INSERT INTO dbo.\"Positions\" VALUES (@p0, @p1, @p2, @p3, @p4, @p5, 0, @p6, @p7)",
-                    Guid.NewGuid(), theSource, theStart.AddMinutes(theMinutes), theLatitude, theLongitude, theSpeed / 1.853M, theGPSStatus, theEngine);
+                    Guid.NewGuid(), theSource, theStart.AddMinutes(theMinutes), theLatitude, theLongitude, theKnots, theGPSStatus, theEngine);
+        }
+
+        /// <summary>Positions a minute apart from theStart along the meridian 37.6; the engine is on but at the minutes given.</summary>
+        public static void AddTrack(int theSource, decimal[] theLatitudes, decimal[] theKnots, params int[] theEngineOff)
+        {
+            for (int i = 0; i < theLatitudes.Length; i++) AddPosition(theSource, i, theLatitudes[i], 37.6M, theKnots[i], theEngineOff.Contains(i) ? 0 : 1);
         }
 
         public static NavigatorPoint Gauss(decimal theLatitude, decimal theLongitude)

@@ -43,10 +43,9 @@ namespace Navigator.Brivetia.SqlServerStandIn
     /// <summary>
     /// The T-SQL shapes of this project's queries, in PostgreSQL: [name] as "name",
     /// EXEC @RETURN_VALUE = [dbo].[F] @A = @p0, ... as SELECT * FROM "dbo"."F"(@p0, ...) (Npgsql
-    /// fills the output parameter from the first row), and SELECT TOP (n) ... as ... LIMIT n.
-    /// Values stay parameters.
+    /// fills the output parameter from the first row). Values stay parameters.
     /// </summary>
-    public static string Rewrite(string theSql)
+    private static string Rewrite(string theSql)
     {
       string theResult = Regex.Replace(theSql, @"\[([^\]]*)\]", "\"$1\"") ;
 
@@ -57,11 +56,6 @@ namespace Navigator.Brivetia.SqlServerStandIn
         theResult = "SELECT * FROM " + theExec.Groups[1].Value + "(" + theArguments + ")" ;
       }
 
-      Match theTop = Regex.Match(theResult, @"^(\s*SELECT )TOP \((\d+)\) (.*)$", RegexOptions.Singleline) ;
-      if (theTop.Success)
-      {
-        theResult = theTop.Groups[1].Value + theTop.Groups[3].Value + " LIMIT " + theTop.Groups[2].Value ;
-      }
       return theResult ;
     }
 
