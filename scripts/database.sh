@@ -26,7 +26,7 @@ if ! as_owner "$PG_BIN/pg_ctl" -D "$DB_DIR/data" status >/dev/null 2>&1; then
 fi
 
 for db in Globe Universal; do
-  [ "$(psql_db -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$db'")" = 1 ] || psql_db -d postgres -c "CREATE DATABASE \"$db\""
+  [ "$(psql_db -d postgres -v db="$db" -tA <<< "SELECT 1 FROM pg_database WHERE datname = :'db'")" = 1 ] || psql_db -d postgres -v db="$db" <<< 'CREATE DATABASE :"db"'
   psql_db -d "$db" -f - < "$SCHEMA/$db.sql"
 done
 echo "PostgreSQL on 127.0.0.1:$DB_PORT (databases Globe, Universal)"
