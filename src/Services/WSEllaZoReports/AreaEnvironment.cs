@@ -167,13 +167,16 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
 			if (listPositions.Count == 0) return;
 
 			NavigatorPoint palnPoint = new NavigatorPoint();
+			CoordinateProcessor Processor = new CoordinateProcessor();
 
-			for (int i = 1; i < listPositions.Count; ++i)
+			for (int i = 0; i < listPositions.Count; ++i)
 			{
+				// позиция в проекции Гаусса-Крюгера, как и вершины зоны (theGaussPoints)
+				PlainPoint PN1 = Processor.AngularToPlainGOST(new AngularPoint(listPositions[i].Position_Longitude, listPositions[i].Position_Latitude));
 				palnPoint = new NavigatorPoint
 				{
-					X = listPositions[i].Position_Latitude,
-					Y = listPositions[i].Position_Longitude
+					X = PN1.X,
+					Y = PN1.Y
 				};
 
 				if (Contains(palnPoint))

@@ -129,7 +129,7 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
                             continue;
                         }
 
-                        CarPositionType carStopMoving = listCarPosition.LastOrDefault(s => s.Speed <= MinimumMovingSpeed);
+                        CarPositionType carStopMoving = listCarPosition.LastOrDefault(s => s.Speed <= MinimumMovingSpeed && s.PositionDateTime > item.StartMoving);
                         if (carStopMoving != null)
                         {
                             item.StopMoving = carStopMoving.PositionDateTime;
