@@ -29,7 +29,6 @@ namespace Navigator.Brivetia.Library.Calculator
 
         public PlainPoint AngularToPlain(AngularPoint theAngular)
         {
-            Double SN = Convert.ToDouble(theAngular.Latitude);
             Double SE = Convert.ToDouble(theAngular.Longitude);
             Double b = Convert.ToDouble(ToRadian(theAngular.Latitude));
             // The 6-degree zone number. For longitude 37.6, (37.6 + 6) / 6 = 7.27, truncated to 7.

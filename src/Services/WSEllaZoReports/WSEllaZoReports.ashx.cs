@@ -77,8 +77,6 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
                     AddQueryResult(listResult, 2104, string.Format("Ошибка проверки прав доступа пользователя [{0}]", theQuery.Credential.UserName));
                 }
 
-                CoordinateProcessor theCoordinateProcessor = new CoordinateProcessor();
-
                 List<CarStatisticsItemType> listCarStatisticsItem = new List<CarStatisticsItemType>();
 
                 List<CarPositionType> listCarPosition = new List<CarPositionType>();
@@ -275,8 +273,6 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
 
 
                 List<TripStatisticsType> theTripStatistics = new List<TripStatisticsType>();
-
-                CoordinateProcessor theCoordinateProcessor = new CoordinateProcessor();
 
                 MoveHistory theMoveHistory = new MoveHistory();
 
