@@ -629,7 +629,7 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
         // позиция из БД телеметрии для расчётов; null - координаты нулевые или GPS не в порядке
         internal static T ReadCarPosition<T>(ASKA_SelectPeriodResult thePosition) where T : CarPositionType, new()
         {
-            if (thePosition.Position_Latitude == (decimal)0 || thePosition.Position_Longitude == (decimal)0) return null;
+            if (thePosition.Position_Latitude == 0 || thePosition.Position_Longitude == 0) return null;
             bool GoodGPS = ((ASKA_GPS_Status)(thePosition.Position_GPSStatus & 131)) == ASKA_GPS_Status.On;
             if (!GoodGPS) return null;
 
@@ -642,8 +642,8 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
             cp.PositionDateTime = thePosition.Position_EventTime;
             cp.WGS84 = theWGS84;
 
-            cp.Speed = (decimal)thePosition.Position_Speed * (decimal)1.853;
-            cp.Direction = (decimal)thePosition.Position_Direction;
+            cp.Speed = thePosition.Position_Speed * 1.853M;
+            cp.Direction = thePosition.Position_Direction;
 
             cp.CountedPoint = false;
             cp.StopPoint = false;
