@@ -102,7 +102,7 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
 		}
 
 		/// <summary>
-		/// Проверка на попадание точки thePoint2 в область с геометрией Geometry и координатами вершин Points
+		/// Проверка на попадание точки thePoint в область с геометрией Geometry и координатами вершин theGaussPoints
 		/// </summary>
 		/// <param name="thePoint">координаты точки</param>
 		/// <returns>попала или не попала</returns>
@@ -166,20 +166,20 @@ namespace Navigator.Brivetia.Services.WSEllaZoReports
 			bool FlagOut = false;
 			if (listPositions.Count == 0) return;
 
-			NavigatorPoint palnPoint = new NavigatorPoint();
+			NavigatorPoint plainPoint = new NavigatorPoint();
 			CoordinateProcessor Processor = new CoordinateProcessor();
 
 			for (int i = 0; i < listPositions.Count; ++i)
 			{
 				// позиция в проекции Гаусса-Крюгера, как и вершины зоны (theGaussPoints)
 				PlainPoint PN1 = Processor.AngularToPlainGOST(new AngularPoint(listPositions[i].Position_Longitude, listPositions[i].Position_Latitude));
-				palnPoint = new NavigatorPoint
+				plainPoint = new NavigatorPoint
 				{
 					X = PN1.X,
 					Y = PN1.Y
 				};
 
-				if (Contains(palnPoint))
+				if (Contains(plainPoint))
 				{
 					// точка внутри полигона
 					if (!FlagOut)
